@@ -2,8 +2,6 @@ using Abp.Modules;
 
 using Peltafen.Compliance;
 using Peltafen.Compliance.Authorization;
-using Peltafen.Compliance.Authorization.Roles;
-using Peltafen.Compliance.Modules;
 
 namespace Peltafen.Compliance.GddModule
 {
