@@ -1,0 +1,30 @@
+using Abp.Domain.Entities;
+using Abp.Domain.Entities.Auditing;
+
+namespace Peltafen.Compliance.GddModule
+{
+    /// <summary>
+    /// Column of a data repository.
+    /// </summary>
+    public class RepositorioColumna : FullAuditedEntity, IMustHaveTenant
+    {
+        public int TenantId { get; set; }
+        public int RepositorioId { get; set; }
+        public DataType2 TipoDato { get; set; }
+        public int? LongitudCaracter { get; set; }
+        public int? Precision { get; set; }
+        public int? Escala { get; set; }
+        public int? PosicionPK { get; set; }
+        public string ValorPredeterminado { get; set; }
+        public bool Requerida { get; set; }
+        public DataKind TipoInformacion { get; set; }
+        public int? TipoDescripcionId { get; set; }
+        public bool FuerzaDato { get; set; }
+        public string DatoForzado { get; set; }
+        public bool Calculada { get; set; }
+        public string FormulaCalculo { get; set; }
+        public string FormulaValidacion { get; set; }
+        public string Titulo { get; set; }
+        public string Descripcion { get; set; }
+    }
+}
