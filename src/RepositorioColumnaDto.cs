@@ -27,7 +27,7 @@ namespace Peltafen.Compliance.GddModule
         public string DatoForzado { get; set; }
         public bool Calculada { get; set; }
         public string FormulaCalculo { get; set; }
-        public string FormulaValizacion { get; set; }
+        public string FormulaValidacion { get; set; }
         public string Titulo { get; set; }
         public string Descripcion { get; set; }
 
