@@ -48,7 +48,7 @@ namespace Peltafen.Compliance.Stubs
             if (entity is IMustHaveTenant withTenant && withTenant.TenantId == 0)
             {
                 withTenant.TenantId = UnitOfWorkManager.Current.GetTenantId()
-                    ?? throw new AbpException("Can not set TenantId to 0 for IMustHaveTenant entities!");
+                    ?? throw new AbpException("An IMustHaveTenant entity needs a tenant, and the unit of work has none.");
             }
             return base.Insert(entity);
         }
