@@ -13,9 +13,9 @@ namespace Peltafen.Compliance.GddModule
         [Required]
         public long EmpresaId { get; set; }
         [Required]
-        [MaxLength(50)]
+        [MaxLength(Consts.ApiConsts.MaxNombreLength)]
         public string Nombre { get; set; }
-        [MaxLength(100)]
+        [MaxLength(Consts.ApiConsts.MaxDescripcionLength)]
         public string Descripcion { get; set; }
         public DateTime? FechaVigencia { get; set; }
         [Required]
@@ -24,13 +24,13 @@ namespace Peltafen.Compliance.GddModule
         /// The call text is required and capped at 4000 characters.
         /// </summary>
         [Required]
-        [MaxLength(4000)]
+        [MaxLength(Consts.ApiConsts.MaxLlamadaApiLength)]
         public string LlamadaApi { get; set; }
         public bool EjecutaClick { get; set; }
         /// <summary>
         /// The icon name holds at most 50 characters. Ayuda has no length limit here.
         /// </summary>
-        [MaxLength(50)]
+        [MaxLength(Consts.ApiConsts.MaxIconoLength)]
         public string Icono { get; set; }
         public string Ayuda { get; set; }
    }

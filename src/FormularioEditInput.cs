@@ -16,10 +16,10 @@ namespace Peltafen.Compliance.GddModule
         /// Modulo is required and holds at most 10 characters.
         /// </summary>
         [Required]
-        [MaxLength(10)]
+        [MaxLength(Consts.FormularioConsts.MaxModuloLength)]
         public string Modulo { get; set; }
         [Required]
-        [MaxLength(50)]
+        [MaxLength(Consts.FormularioConsts.MaxNombreLength)]
         public string Nombre { get; set; }
         public DateTime? FechaVigencia { get; set; }
         public FormType TipoFormulario { get; set; }

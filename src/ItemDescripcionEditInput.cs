@@ -17,9 +17,9 @@ namespace Peltafen.Compliance.GddModule
         /// and may be left out.
         /// </summary>
         [Required]
-        [MaxLength(100)]
+        [MaxLength(Consts.ItemDescripcionConsts.MaxLeyendaLength)]
         public string Leyenda { get; set; }
-        [MaxLength(25)]
+        [MaxLength(Consts.ItemDescripcionConsts.MaxAbreviaturaLength)]
         public string Abreviatura { get; set; }
     }
 }

@@ -26,13 +26,13 @@ namespace Peltafen.Compliance.GddModule
         /// Length limits reject longer strings during input validation, before the service runs.
         /// For example, a 31-character default value fails.
         /// </summary>
-        [MaxLength(30)]
+        [MaxLength(Consts.RepositorioColumnaConsts.MaxValorPredeterminadoLength)]
         public string ValorPredeterminado { get; set; }
         public bool Requerida { get; set; }
         public DataKind TipoInformacion { get; set; }
         public int? TipoDescripcionId { get; set; }
         public bool FuerzaDato { get; set; }
-        [MaxLength(100)]
+        [MaxLength(Consts.RepositorioColumnaConsts.MaxDatoForzadoLength)]
         public string DatoForzado { get; set; }
         public bool Calculada { get; set; }
         public string FormulaCalculo { get; set; }
@@ -41,9 +41,9 @@ namespace Peltafen.Compliance.GddModule
         /// A title is mandatory and holds at most 30 characters.
         /// </summary>
         [Required]
-        [MaxLength(30)]
+        [MaxLength(Consts.RepositorioColumnaConsts.MaxTituloLength)]
         public string Titulo { get; set; }
-        [MaxLength(100)]
+        [MaxLength(Consts.RepositorioColumnaConsts.MaxDescripcionLength)]
         public string Descripcion { get; set; }
 
     }

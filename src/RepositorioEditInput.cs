@@ -17,7 +17,7 @@ namespace Peltafen.Compliance.GddModule
         /// A description of 51 or more characters fails validation.
         /// </summary>
         [Required]
-        [MaxLength(50)]
+        [MaxLength(Consts.RepositorioConsts.MaxDescripcionLength)]
         public string Descripcion { get; set; }
     }
 }

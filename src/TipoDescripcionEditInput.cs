@@ -16,7 +16,7 @@ namespace Peltafen.Compliance.GddModule
         /// A title of 31 or more characters fails validation.
         /// </summary>
         [Required]
-        [MaxLength(30)]
+        [MaxLength(Consts.TipoDescripcionConsts.MaxTituloLength)]
         public string Titulo { get; set; }
     }
 }

@@ -88,7 +88,7 @@ namespace Peltafen.Compliance.GddModule.Tests
         [Fact]
         public async Task InvalidInput_IsRefusedBeforeTheService()
         {
-            await Assert.ThrowsAsync<AbpValidationException>(() => _gdd.CreateOrUpdateApi(NuevaApi(new string('x', 51))));
+            await Assert.ThrowsAsync<AbpValidationException>(() => _gdd.CreateOrUpdateApi(NuevaApi(new string('x', Consts.ApiConsts.MaxNombreLength + 1))));
             await Assert.ThrowsAsync<AbpValidationException>(() => _gdd.CreateOrUpdateApi(NuevaApi("Alfa", 0)));
             Assert.Equal(0, (await _gdd.GetApis(new ApiListInput())).TotalCount);
         }
